@@ -8,7 +8,6 @@ namespace KidsMauiApp {
 	///  Xamarin.Android build system.  It should not be
 	///  edited by hand.
 	/// </summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
 	public partial class Resource {
 		
 		static Resource() {

@@ -1,0 +1,9 @@
+namespace KidsMauiApp;
+
+public partial class App : Application
+{
+	public App()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,9 @@
+namespace KidsMauiApp.Views;
+
+public partial class MathsPage : ContentPage
+{
+	public MathsPage()
+	{
+		InitializeComponent();
+	}
+}

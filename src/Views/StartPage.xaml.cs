@@ -1,0 +1,9 @@
+namespace KidsMauiApp.Views;
+
+public partial class StartPage : ContentPage
+{
+	public StartPage()
+	{
+		InitializeComponent();
+	}
+}
