@@ -1,3 +1,5 @@
+using KidsMauiApp.Views;
+
 namespace KidsMauiApp;
 
 public partial class App : Application
@@ -5,5 +7,10 @@ public partial class App : Application
 	public App()
 	{
 		InitializeComponent();
+	}
+
+	protected override Window CreateWindow(IActivationState activationState)
+	{
+		return new Window(new NavigationPage(new MenusPage()));
 	}
 }
