@@ -8,8 +8,7 @@ public static class Program
 {
 	public static void Main()
 	{
-		var application = MauiProgram.CreateMauiApp().Services.GetRequiredService<IApplication>();
-		var navigation = (NavigationPage)((Window)application.CreateWindow(null)).Page;
+		var navigation = Start();
 		Show(navigation);
 		for (string line; (line = Console.ReadLine()) != null;)
 		{
@@ -18,6 +17,13 @@ public static class Program
 			else
 				Console.WriteLine($"nothing to tap: {line}");
 		}
+	}
+
+	/// <summary>Starts the app as the platform does and gives its window's page.</summary>
+	public static NavigationPage Start()
+	{
+		var application = MauiProgram.CreateMauiApp().Services.GetRequiredService<IApplication>();
+		return (NavigationPage)((Window)application.CreateWindow(null)).Page;
 	}
 
 	/// <summary>

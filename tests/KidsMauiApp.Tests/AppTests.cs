@@ -1,6 +1,5 @@
 using KidsMauiApp.Models;
 using KidsMauiApp.Views;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using static KidsMauiApp.Host.Program;
 
@@ -11,13 +10,6 @@ namespace KidsMauiApp.Tests;
 
 public class AppTests
 {
-	// The app's window, as the host starts it.
-	static NavigationPage Start()
-	{
-		var application = MauiProgram.CreateMauiApp().Services.GetRequiredService<IApplication>();
-		return (NavigationPage)((Window)application.CreateWindow(null)).Page;
-	}
-
 	[Fact]
 	public void StartShowsTheMenusPage()
 	{
