@@ -23,13 +23,11 @@ public partial class MenusDetailsPage : ContentPage
 
         if (item.Name == "Reading")
         {
-            StartPage startPage = new StartPage();
-            await Navigation.PushAsync(startPage);
+            await Navigation.PushAsync(new StartPage());
         }
         else if (item.Name == "Maths")
         {
-            MathsPage mathsPage = new MathsPage();
-            await Navigation.PushAsync(mathsPage);
+            await Navigation.PushAsync(new MathsPage());
         }
     }
 }
