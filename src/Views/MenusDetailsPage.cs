@@ -6,7 +6,7 @@ public partial class MenusDetailsPage : ContentPage
 	public MenusDetailsPage(Menu menu)
 	{
 		InitializeComponent();
-        // XAML bindings read Name, Subtitle, HeroImage and Images from this Menu.
+        // XAML bindings read Name, Subtitle, HeroImage, Description and Images from this Menu.
         BindingContext = menu;
     }
     private async void BackButton_Clicked(object sender, EventArgs e)
